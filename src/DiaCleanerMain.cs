@@ -21,6 +21,7 @@ namespace DiaCleaner
 		private System.Windows.Forms.OpenFileDialog openFileDialog1;
 		private System.Windows.Forms.TextBox TBXMessages;
 		private System.Windows.Forms.Button BTNExit;
+		private System.Windows.Forms.Button BTNHideSelection;
 		private System.Windows.Forms.Button BTNzurueck;
 		private System.Windows.Forms.Button BTNvorwaerts;
 		private System.Windows.Forms.TextBox TBXActualPath;
@@ -31,6 +32,7 @@ namespace DiaCleaner
 		private System.Windows.Forms.ToolStripMenuItem hilfeToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem dateiSuchenToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem dateipfadManuellEingebenToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem sicherungspfadToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem beendenToolStripMenuItem;
 		private System.Windows.Forms.PictureBox PBXImageBox;
 		private System.Windows.Forms.ToolStripMenuItem logdateiAnzeigenToolStripMenuItem;
@@ -76,9 +78,9 @@ namespace DiaCleaner
 		public int noPixelsChanged = 0;
 		public int lastBackSlash;
 		public string imagePath = "";
-		public static string backSlash = "\\";
+		public static string backSlash = System.IO.Path.DirectorySeparatorChar.ToString();
 		public static string dQ = "\"";
-		public static string lineFeed = "\r\n";
+		public static string lineFeed = Environment.NewLine;
 		public static int[] trimPixels = new int[4];
 		public static bool doTrim = false;
 		public int iWw = 0;
@@ -238,6 +240,17 @@ namespace DiaCleaner
 			//
 			if (theLang == "DE")
 			{
+				aText = LangConstants.savePathMITDE;
+			}
+			if (theLang == "EN")
+			{
+				aText = LangConstants.savePathMITEN;
+			}
+			sicherungspfadToolStripMenuItem.Text = aText;
+			aText = "";
+			//
+			if (theLang == "DE")
+			{
 				aText = LangConstants.showLogFileDE;
 			}
 			if (theLang == "EN")
@@ -377,6 +390,17 @@ namespace DiaCleaner
 				aText = LangConstants.endAppEN;
 			}
 			BTNExit.Text = aText;
+			aText = "";
+			//
+			if (theLang == "DE")
+			{
+				aText = LangConstants.hideSelBTNDE;
+			}
+			if (theLang == "EN")
+			{
+				aText = LangConstants.hideSelBTNEN;
+			}
+			BTNHideSelection.Text = aText;
 		}
 		private void DiaCleanerMain_SizeChanged( object sender, System.EventArgs e)
 		{
@@ -404,14 +428,16 @@ namespace DiaCleaner
 		}
 		/// <summary>
 		/// Lists every file in the folder of the given path, whatever its type, and resets the
-		/// clean-rectangle counter to -1, meaning no rectangles yet. The path must contain a
-		/// backslash, or Substring throws.
+		/// clean-rectangle counter to -1, meaning no rectangles yet. The path must contain the
+		/// directory separator, or Substring throws. The names are sorted, so that paging goes in
+		/// name order on every platform.
 		/// </summary>
 		public void CreateImageURLArray(string actualURL)
 		{
 			int lastBackSlash = actualURL.LastIndexOf(backSlash);
 			imagePath = actualURL.Substring(0,lastBackSlash);
 			allImages = System.IO.Directory.GetFiles(imagePath);
+			Array.Sort(allImages, StringComparer.OrdinalIgnoreCase);
 			imgArrayLen = theDiaCleanerMain.allImages.Length;
 			ActualImage.nrCleanrects = -1;
 		}
@@ -1405,6 +1431,7 @@ namespace DiaCleaner
 			this.spracheWechselnToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.dateiSuchenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.dateipfadManuellEingebenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.sicherungspfadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.logdateiAnzeigenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.logdateiLeerenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.beendenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1414,6 +1441,7 @@ namespace DiaCleaner
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			this.TBXMessages = new System.Windows.Forms.TextBox();
 			this.BTNExit = new System.Windows.Forms.Button();
+			this.BTNHideSelection = new System.Windows.Forms.Button();
 			this.BTNzurueck = new System.Windows.Forms.Button();
 			this.BTNvorwaerts = new System.Windows.Forms.Button();
 			this.TBXActualPath = new System.Windows.Forms.TextBox();
@@ -1448,6 +1476,7 @@ namespace DiaCleaner
             this.spracheWechselnToolStripMenuItem,
             this.dateiSuchenToolStripMenuItem,
             this.dateipfadManuellEingebenToolStripMenuItem,
+            this.sicherungspfadToolStripMenuItem,
             this.logdateiAnzeigenToolStripMenuItem,
             this.logdateiLeerenToolStripMenuItem,
             this.beendenToolStripMenuItem});
@@ -1475,6 +1504,13 @@ namespace DiaCleaner
 			this.dateipfadManuellEingebenToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
 			this.dateipfadManuellEingebenToolStripMenuItem.Text = "Dateipfad manuell eingeben";
 			this.dateipfadManuellEingebenToolStripMenuItem.Click += new System.EventHandler(this.pfadToolStripMenuItem_Click);
+			// 
+			// sicherungspfadToolStripMenuItem
+			// 
+			this.sicherungspfadToolStripMenuItem.Name = "sicherungspfadToolStripMenuItem";
+			this.sicherungspfadToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
+			this.sicherungspfadToolStripMenuItem.Text = "Sicherungspfad festlegen";
+			this.sicherungspfadToolStripMenuItem.Click += new System.EventHandler(this.sicherungspfadToolStripMenuItem_Click);
 			// 
 			// logdateiAnzeigenToolStripMenuItem
 			// 
@@ -1532,7 +1568,7 @@ namespace DiaCleaner
 			this.TBXMessages.Location = new System.Drawing.Point(11, 30);
 			this.TBXMessages.Name = "TBXMessages";
 			this.TBXMessages.ReadOnly = true;
-			this.TBXMessages.Size = new System.Drawing.Size(1355, 24);
+			this.TBXMessages.Size = new System.Drawing.Size(1251, 24);
 			this.TBXMessages.TabIndex = 2;
 			// 
 			// BTNExit
@@ -1544,6 +1580,16 @@ namespace DiaCleaner
 			this.BTNExit.Text = "Beenden";
 			this.BTNExit.UseVisualStyleBackColor = true;
 			this.BTNExit.Click += new System.EventHandler(this.BTNExit_Click);
+			// 
+			// BTNHideSelection
+			// 
+			this.BTNHideSelection.Location = new System.Drawing.Point(1268, 30);
+			this.BTNHideSelection.Name = "BTNHideSelection";
+			this.BTNHideSelection.Size = new System.Drawing.Size(98, 24);
+			this.BTNHideSelection.TabIndex = 16;
+			this.BTNHideSelection.Text = "Auswahl ausblenden";
+			this.BTNHideSelection.UseVisualStyleBackColor = true;
+			this.BTNHideSelection.Click += new System.EventHandler(this.BTNHideSelection_Click);
 			// 
 			// BTNzurueck
 			// 
@@ -1692,6 +1738,7 @@ namespace DiaCleaner
 			this.Controls.Add(this.BTNvorwaerts);
 			this.Controls.Add(this.BTNzurueck);
 			this.Controls.Add(this.BTNExit);
+			this.Controls.Add(this.BTNHideSelection);
 			this.Controls.Add(this.TBXMessages);
 			this.Controls.Add(this.theMenuStrip);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -78,6 +78,12 @@ namespace DiaCleaner
         public static string manualPathMITDE  = "Startdateipfadnamen eingeben" ;
         public static string manualPathMITEN  = "Enter start file path name" ;
 
+        public static string savePathMITDE  = "Sicherungspfad festlegen" ;
+        public static string savePathMITEN  = "Set save directory" ;
+
+        public static string hideSelBTNDE  = "Auswahl ausblenden" ;
+        public static string hideSelBTNEN  = "hide selection" ;
+
         public static string showLogFileDE  = "Logdateiinhalt anzeigen" ;
         public static string showLogFileEN  = "Show Logfile content" ;
 

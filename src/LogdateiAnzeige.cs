@@ -8,7 +8,7 @@ namespace DiaCleaner
     public partial class LogdateiAnzeige : Form
     {
         public string logContent;
-        public static string lineFeed = "\r\n";
+        public static string lineFeed = Environment.NewLine;
         public string theLang = "";
         /// <summary>
         /// Any language code other than "DE" or "EN" leaves the title and the closing text empty.
@@ -63,15 +63,15 @@ namespace DiaCleaner
             logList.Items.Add(itemString0);
             while (start < displayTextLength)
             {
-                // Splits the log on CRLF; a final line without a trailing CRLF is still shown
-                // because a missing separator counts as the end of the text.
+                // Splits the log on lineFeed, the line break that WriteLine writes; a final line
+                // without one is still shown because a missing separator counts as the end of
+                // the text.
                 length = this.logContent.IndexOf(lineFeed, start);
                 if (length < 0) { length = displayTextLength; }
                 viewString = this.logContent.Substring(start, (length - start));
                 logList.Items.Add(viewString);
-                // Skips the two characters of the CRLF separator. A lone "\n" is not a separator,
-                // so such lines stay joined in one entry.
-                start = (length + 2);
+                // Skips the characters of the lineFeed separator.
+                start = (length + lineFeed.Length);
             }
             logList.Items.Add(itemString0);
             logList.Items.Add(itemString2);

@@ -193,8 +193,7 @@ namespace DiaCleaner
         }
         /// <summary>
         /// Paints replRect into the view at the clamped 5x5 block and into the full image at an
-        /// offset of -4..0 from the mapped point. The view block and the image block are therefore
-        /// not centred on the same pixel.
+        /// offset of -2..+2 from the mapped point, the same offset as the view block.
         /// </summary>
         public void cleanDirtyArea(Point selPoint, Rectangle aRect)
         {
@@ -226,11 +225,11 @@ namespace DiaCleaner
                     // calculate coordinates within to be cleaned resized Image
                     try
                     {
-                        newX = imageP.X + x - 4;
+                        newX = imageP.X + x - 2;
                         // Clamping to 0 only protects the top and left edges; a pixel past the
                         // right or bottom edge throws, is caught below and is not counted.
                         if (newX < 0) { newX = 0; }
-                        newY = imageP.Y + y - 4;
+                        newY = imageP.Y + y - 2;
                         if (newY < 0) { newY = 0; }
                         theCurrentImage.SetPixel(newX, newY, replColor);
                         // Counts only the writes to the full image that succeed; writes that fall
