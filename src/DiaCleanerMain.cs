@@ -505,6 +505,7 @@ namespace DiaCleaner
 					aMessage = LangConstants.noStartImgEN;
 				}
 				imagePath = "";
+				SetText(aMessage);
 			}
 			else
 			{
@@ -1242,7 +1243,7 @@ namespace DiaCleaner
 			logFileContent = logReader.ReadToEnd();
 			logReader.Close();
 			logWriter = new StreamWriter(logFileURL, true);
-			LogdateiAnzeige logWindow = new LogdateiAnzeige(theLang);
+			logWindow = new LogdateiAnzeige(theLang);
 			logWindow.Show();
 			logWindow.SetContent(logFileContent);
 		}
@@ -1587,7 +1588,7 @@ namespace DiaCleaner
 			this.BTNHideSelection.Name = "BTNHideSelection";
 			this.BTNHideSelection.Size = new System.Drawing.Size(98, 24);
 			this.BTNHideSelection.TabIndex = 16;
-			this.BTNHideSelection.Text = "Auswahl ausblenden";
+			this.BTNHideSelection.Text = "Ausblenden";
 			this.BTNHideSelection.UseVisualStyleBackColor = true;
 			this.BTNHideSelection.Click += new System.EventHandler(this.BTNHideSelection_Click);
 			// 

@@ -81,7 +81,7 @@ namespace DiaCleaner
         public static string savePathMITDE  = "Sicherungspfad festlegen" ;
         public static string savePathMITEN  = "Set save directory" ;
 
-        public static string hideSelBTNDE  = "Auswahl ausblenden" ;
+        public static string hideSelBTNDE  = "Ausblenden" ;
         public static string hideSelBTNEN  = "hide selection" ;
 
         public static string showLogFileDE  = "Logdateiinhalt anzeigen" ;
