@@ -44,6 +44,7 @@ namespace DiaCleaner
             this.TBXHelp1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.TBXHelp1.Size = new System.Drawing.Size(560, 360);
             this.TBXHelp1.TabIndex = 1;
+            this.TBXHelp1.TabStop = false;
             // 
             // TBXHelp2
             // 
@@ -55,6 +56,7 @@ namespace DiaCleaner
             this.TBXHelp2.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.TBXHelp2.Size = new System.Drawing.Size(560, 180);
             this.TBXHelp2.TabIndex = 2;
+            this.TBXHelp2.TabStop = false;
             // 
             // PBXCleaningSection
             // 

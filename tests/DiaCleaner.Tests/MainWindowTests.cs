@@ -38,6 +38,7 @@ namespace DiaCleaner.Tests
                 main.Dispose();
             }
             Directory.SetCurrentDirectory(Path.GetTempPath());
+            Directory.Delete(dir, true);
         }
 
         private DiaCleanerMain Start(string lang)
