@@ -649,13 +649,17 @@ namespace DiaCleaner
 			SetText(aMessage);
 			try
 			{
-				// currentImgIndex must be a valid index into allImages here. If no folder is
-				// loaded, this throws, and the INI file and log are not updated.
-				lastProcessedURL = theDiaCleanerMain.allImages[actualImage.currentImgIndex];
-				iniWriter = new StreamWriter(iniFileURL);
-				iniWriter.WriteLine(lastProcessedURL);
-				iniWriter.Flush();
-				iniWriter.Close();
+				// Paging past either end leaves currentImgIndex at -1 or allImages.Length while the
+				// image at that end stays on screen, so the index is kept within the list. With no
+				// folder loaded the INI file is left as it is.
+				if (theDiaCleanerMain.allImages != null && theDiaCleanerMain.allImages.Length > 0)
+				{
+					lastProcessedURL = theDiaCleanerMain.allImages[Math.Max(0, Math.Min(actualImage.currentImgIndex, theDiaCleanerMain.allImages.Length - 1))];
+					iniWriter = new StreamWriter(iniFileURL);
+					iniWriter.WriteLine(lastProcessedURL);
+					iniWriter.Flush();
+					iniWriter.Close();
+				}
 				if (selectionFrame != null)
 				{
 					aMessage = actualImage.saveChangedImage(doTrim);
@@ -734,8 +738,10 @@ namespace DiaCleaner
 
 		/// <summary>
 		/// Runs when Enter is pressed in the path box. It detaches the typing handlers again, and
-		/// for a path longer than one character rebuilds the file list. No image is loaded at this
-		/// point; that happens only when the user pages to one.
+		/// for a path longer than one character whose folder exists rebuilds the file list. The
+		/// path may name a file or the folder itself; a name without a folder is taken from the
+		/// working directory. No image is loaded at this point; that happens only when the user
+		/// pages to one.
 		/// </summary>
 		private void textEntered()
 		{
@@ -745,6 +751,14 @@ namespace DiaCleaner
 			this.TBXActualPath.TextChanged -= new System.EventHandler(this.TBXActualPath_TextChanged);
 			TBXActualPath.Enter -= new System.EventHandler(this.TBXActualPath_Enter);
 			if (imagePath.Length > 1)
+			{
+				imagePath = System.IO.Path.GetFullPath(imagePath);
+				if (System.IO.Directory.Exists(imagePath) && !imagePath.EndsWith(backSlash))
+				{
+					imagePath = imagePath + backSlash;
+				}
+			}
+			if (imagePath.Length > 1 && System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(imagePath)))
 			{
 				BTNvorwaerts.Enabled = true;
 				BTNzurueck.Enabled = true;
@@ -1079,15 +1093,16 @@ namespace DiaCleaner
 				catch (Exception)
 				{
 					// If the first crop throws, for example because the square extends past the
-					// top or left edge, the centre is moved inward and the square is shrunk by 2
-					// pixels before trying once more. A second failure is not caught here.
+					// top or left edge, the centre is moved inward so that the square starts at
+					// that edge, and the square is shrunk by 2 pixels before trying once more. A
+					// second failure is not caught here.
 					if (toPoint.X - actualImage.oCA / 2 < 0)
 					{
-						toPoint.X = actualImage.oCA;
+						toPoint.X = actualImage.oCA / 2;
 					}
 					if (toPoint.Y - actualImage.oCA / 2 < 0)
 					{
-						toPoint.Y = actualImage.oCA;
+						toPoint.Y = actualImage.oCA / 2;
 					}
 					actualImage.cropArea = new Rectangle(toPoint.X - actualImage.oCA / 2, toPoint.Y - actualImage.oCA / 2, actualImage.oCA - 2, actualImage.oCA - 2);
 					croppedImg = actualImage.currentImg.Clone(actualImage.cropArea, actualImage.currentImg.PixelFormat);

@@ -9,7 +9,10 @@ namespace DiaCleaner
             if (disposing && (components != null))
             {
                 components.Dispose();
-                Selection.theSelection.replRect.Dispose();
+            }
+            if (disposing)
+            {
+                this.replRect.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -13,8 +13,7 @@ namespace DiaCleaner
         #region fields of the class Selection
 
         /// <summary>
-        /// The most recently created instance; the designer's Dispose reaches replRect through this
-        /// field, not through the form being disposed.
+        /// The most recently created instance.
         /// </summary>
         public static Selection theSelection;
         public static ActualImage theActualImage;
@@ -192,12 +191,12 @@ namespace DiaCleaner
             this.colorSelected = true;
         }
         /// <summary>
-        /// Paints replRect into the view at the clamped 5x5 block and into the full image at an
-        /// offset of -2..+2 from the mapped point, the same offset as the view block.
+        /// Paints replRect into the view at the clamped 5x5 block and into the full image at the
+        /// same block, moved by the corner of cropArea, where the section was cut from it.
         /// </summary>
         public void cleanDirtyArea(Point selPoint, Rectangle aRect)
         {
-            Point rectP = new Point(aRect.X, aRect.Y); // crop Rectangle - Pixel: reached when öpening the original file
+            Point rectP = Selection.theActualImage.cropArea.Location; // crop Rectangle - Pixel: reached when öpening the original file
             Point imageP = new Point(0, 0);  // image pixel in the current actual viewed image
             Color replColor = Color.White; // los gehr's: first replacement pixel
             int nrReplPixels = 0;  // Initialisierung of the number of replaced pixels in the curr. actual image
@@ -214,7 +213,7 @@ namespace DiaCleaner
             if (y1 < 0) { y1 = 0; }
             if (y1 > (croppedImg.Height - 5)) { y1 = croppedImg.Height - 5; }
 
-            imageP = this.convertSelToImagePoint(selPoint, rectP);
+            imageP = new Point(rectP.X + x1, rectP.Y + y1);
             // replace all pixels in the 5x5 selection rectangle
             for (x = 0; x < 5; x++)
             {
@@ -225,11 +224,12 @@ namespace DiaCleaner
                     // calculate coordinates within to be cleaned resized Image
                     try
                     {
-                        newX = imageP.X + x - 2;
+                        newX = imageP.X + x;
                         // Clamping to 0 only protects the top and left edges; a pixel past the
-                        // right or bottom edge throws, is caught below and is not counted.
+                        // right or bottom edge throws, is caught below and is not counted. Both
+                        // happen only where cropArea reaches past the image.
                         if (newX < 0) { newX = 0; }
-                        newY = imageP.Y + y - 2;
+                        newY = imageP.Y + y;
                         if (newY < 0) { newY = 0; }
                         theCurrentImage.SetPixel(newX, newY, replColor);
                         // Counts only the writes to the full image that succeed; writes that fall
@@ -294,6 +294,17 @@ namespace DiaCleaner
             this.PBXSelectedSection.Refresh();
             this.PBXSelectedSection.Update();
             this.PBXSelectedSection.Show();
+            // The painted pixels are in the full image too, so its part under the section gets
+            // the section's original pixels back.
+            Rectangle cropArea = Selection.theActualImage.cropArea;
+            Rectangle restored = Rectangle.Intersect(cropArea, new Rectangle(Point.Empty, this.theCurrentImage.Size));
+            for (int x = restored.Left; x < restored.Right; x++)
+            {
+                for (int y = restored.Top; y < restored.Bottom; y++)
+                {
+                    this.theCurrentImage.SetPixel(x, y, this.imgSelectionBackup.GetPixel(x - cropArea.X, y - cropArea.Y));
+                }
+            }
             // After undo, a new patch must be picked before painting works again.
             this.colorSelected = false;
             string resetMsg = "";

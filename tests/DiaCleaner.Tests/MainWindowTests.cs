@@ -284,22 +284,36 @@ namespace DiaCleaner.Tests
             Assert.Equal(LangConstants.noStartImgEN, Message());
         }
 
+        private void EnterPath(string path)
+        {
+            Call(main, "pfadToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal(LangConstants.manualPathEN, Message());
+            Call(main, "TBXActualPath_Enter", null, EventArgs.Empty);
+            Field<TextBox>(main, "TBXActualPath").Text = path;
+            Call(main, "TBXActualPath_KeyPress", null, new KeyPressEventArgs('\r'));
+        }
+
         [Fact]
         public void ManualPathListsTheFolderAndForwardLoadsTheFirstImage()
         {
             string first = Image("a.png", 300, 200);
             Image("b.png", 300, 200);
             Start("EN");
-            Call(main, "pfadToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Equal(LangConstants.manualPathEN, Message());
-            Call(main, "TBXActualPath_Enter", null, EventArgs.Empty);
-            Field<TextBox>(main, "TBXActualPath").Text = first;
-            Call(main, "TBXActualPath_KeyPress", null, new KeyPressEventArgs('\r'));
+            EnterPath(first);
             Assert.StartsWith(LangConstants.manPathEN, Message());
             Assert.Equal(2, main.allImages.Length);
             main.folgendesBild_Click(null, EventArgs.Empty);
             Assert.Equal("a.png", main.actualImage.actImageName);
             Assert.Equal("300 x 200", Text(main, "TBXBIldgroesse"));
+            // A folder without a closing separator is listed itself, a name without a folder is
+            // taken from the working directory, and a missing folder turns paging off.
+            EnterPath(Path.Combine(dir, "imgs"));
+            Assert.Equal(LangConstants.manPathEN + Path.Combine(dir, "imgs"), Message());
+            Assert.Equal(2, main.allImages.Length);
+            EnterPath("a.png");
+            Assert.Equal(LangConstants.manPathEN + dir, Message());
+            EnterPath(Path.Combine(dir, "gone", "a.png"));
+            Assert.False(Field<Button>(main, "BTNvorwaerts").Enabled);
         }
 
         [Fact]
@@ -339,7 +353,7 @@ namespace DiaCleaner.Tests
             // 1500 x 1000 gives the preview ratio 10/9: the preview click (450, 300) is the
             // image pixel (500, 333), the centre of the selection window's 200 x 200 section.
             string path = Image("a.png", 1500, 1000, 500, 333);
-            Image("b.png", 300, 200);
+            Image("b.png", 400, 300, 390, 290);
             Start("EN");
             ShowImage(path);
             Call(main, "PBXPresentedImage_MouseClick", null, Mouse(MouseButtons.Left, 450, 300));
@@ -353,7 +367,9 @@ namespace DiaCleaner.Tests
             Assert.Equal(Color.White.ToArgb(), selection.croppedImg.GetPixel(100, 100).ToArgb());
             Call(selection, "BTNUndo_Click", null, EventArgs.Empty);
             Assert.Equal(Color.Black.ToArgb(), selection.croppedImg.GetPixel(100, 100).ToArgb());
+            Assert.Equal(Color.Black.ToArgb(), main.actualImage.currentImg.GetPixel(500, 333).ToArgb());
             Call(selection, "PBXSelectedSection_MouseClick", null, Mouse(MouseButtons.Right, 10, 10));
+            Call(selection, "PBXSelectedSection_MouseClick", null, Mouse(MouseButtons.Left, 100, 100));
             Call(selection, "PBXSelectedSection_MouseClick", null, Mouse(MouseButtons.Middle, 100, 100));
             Assert.True(selection.IsDisposed);
             Assert.True(main.actualImage.actImageChanged);
@@ -367,6 +383,14 @@ namespace DiaCleaner.Tests
             main.folgendesBild_Click(null, EventArgs.Empty);
             Assert.Contains(LangConstants.actImageEN + "a.png" + LangConstants.saveOKEN, Message());
             Assert.Equal(Color.White.ToArgb(), Pixel(path, 501, 334).ToArgb());
+            // Near the bottom right corner of b.png the section is cut at (199, 99), so the spot
+            // (390, 290) is the section's pixel (191, 191).
+            Call(main, "PBXPresentedImage_MouseClick", null, Mouse(MouseButtons.Left, 390, 290));
+            selection = main.selectionFrame;
+            Call(selection, "PBXSelectedSection_MouseClick", null, Mouse(MouseButtons.Right, 10, 10));
+            Call(selection, "PBXSelectedSection_MouseClick", null, Mouse(MouseButtons.Left, 191, 191));
+            Call(selection, "BTNApply_Click", null, EventArgs.Empty);
+            Assert.Equal(Color.White.ToArgb(), main.actualImage.currentImg.GetPixel(390, 290).ToArgb());
         }
 
         [Fact]
